@@ -1,0 +1,49 @@
+using UnityEngine;
+
+public class SoundCont : MonoBehaviour
+{
+	private int j;
+
+	public UISprite sound;
+
+	private void Awake()
+	{
+		j = 0;
+		// Kept across scene loads, so the mute button and its state survive scene changes.
+		Object.DontDestroyOnLoad(base.gameObject);
+	}
+
+	private void Update()
+	{
+		if (j == 1)
+		{
+			sound.spriteName = "SOUND OFF";
+		}
+		if (j == 0)
+		{
+			sound.spriteName = "SOUND ON";
+		}
+	}
+
+	public void Sound()
+	{
+		// Only sources that exist now are changed; ones created later start unmuted.
+		AudioSource[] array = Object.FindObjectsOfType<AudioSource>();
+		if (j == 0)
+		{
+			for (int i = 0; i < array.Length; i++)
+			{
+				array[i].mute = true;
+			}
+			j = 1;
+		}
+		else if (j == 1)
+		{
+			for (int i = 0; i < array.Length; i++)
+			{
+				array[i].mute = false;
+			}
+			j = 0;
+		}
+	}
+}
