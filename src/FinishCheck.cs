@@ -128,7 +128,7 @@ public class FinishCheck : MonoBehaviour
 	private int lapWise = 5;
 
 	/// <summary>
-	/// Static, so it is shared by every FinishCheck and keeps its value across scene loads. It
+	/// Static, so it is shared by every FinishCheck; Awake sets it back to 0 for each race. It
 	/// counts car5's crossings, and 4 is the win condition.
 	/// </summary>
 	private static int winCheck = 0;
@@ -150,6 +150,11 @@ public class FinishCheck : MonoBehaviour
 	{
 		lapFin.enabled = false;
 		gameOverPanel.alpha = 0f;
+		// A reloaded race starts from a fresh count, not from what the previous race left.
+		winCheck = 0;
+		AppCont.i = 0;
+		AppCont.lapWise = lapWise;
+		Time.timeScale = 1f;
 		// An active object named "DecisionLabel" must exist when this wakes, or Find returns null.
 		gameOverText = GameObject.Find("DecisionLabel").GetComponent<UILabel>();
 	}

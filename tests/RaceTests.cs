@@ -132,6 +132,10 @@ public class RaceTests
 	[Fact]
 	public void PlayerNeverLastWinsAndTheOtherCarIsRemoved()
 	{
+		// A race lost before, then reloaded, leaves no count or frozen time behind.
+		Scenes.BuildRace();
+		Race("Car3", "Car2", "car15", "car16", "car5");
+		Application.LoadLevel(1);
 		Scenes.BuildRace();
 		GameObject ai1 = Scenes.cars["Car2"].transform.parent.gameObject;
 		GameObject ai3 = Scenes.cars["car16"].transform.parent.gameObject;
@@ -140,6 +144,7 @@ public class RaceTests
 		Assert.False(ai3.activeSelf || ai3.GetComponent<CarMove3>().enabled);
 		Race("car5", "Car2", "car15");
 		Assert.False(Active("car15"));
+		Assert.Equal(0f, Scenes.finish.gameOverPanel.alpha);
 		Race("car5", "Car2");
 		Assert.Equal("You Win", Decision());
 		Assert.Contains("Interstitial requested", output.ToString());
