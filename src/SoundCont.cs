@@ -18,6 +18,12 @@ public class SoundCont : MonoBehaviour
 		if (j == 1)
 		{
 			sound.spriteName = "SOUND OFF";
+			// Sources that a later scene brings are muted too.
+			AudioSource[] array = Object.FindObjectsOfType<AudioSource>();
+			for (int i = 0; i < array.Length; i++)
+			{
+				array[i].mute = true;
+			}
 		}
 		if (j == 0)
 		{
@@ -27,7 +33,7 @@ public class SoundCont : MonoBehaviour
 
 	public void Sound()
 	{
-		// Only sources that exist now are changed; ones created later start unmuted.
+		// Changes the sources that exist now; while muted, Update mutes ones created later.
 		AudioSource[] array = Object.FindObjectsOfType<AudioSource>();
 		if (j == 0)
 		{
