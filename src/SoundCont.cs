@@ -18,12 +18,6 @@ public class SoundCont : MonoBehaviour
 		if (j == 1)
 		{
 			sound.spriteName = "SOUND OFF";
-			// Sources that a later scene brings are muted too.
-			AudioSource[] array = Object.FindObjectsOfType<AudioSource>();
-			for (int i = 0; i < array.Length; i++)
-			{
-				array[i].mute = true;
-			}
 		}
 		if (j == 0)
 		{
@@ -31,9 +25,22 @@ public class SoundCont : MonoBehaviour
 		}
 	}
 
+	private void OnLevelWasLoaded(int level)
+	{
+		// The new scene's sources are muted too while the sound is off.
+		if (j == 1)
+		{
+			AudioSource[] array = Object.FindObjectsOfType<AudioSource>();
+			for (int i = 0; i < array.Length; i++)
+			{
+				array[i].mute = true;
+			}
+		}
+	}
+
 	public void Sound()
 	{
-		// Changes the sources that exist now; while muted, Update mutes ones created later.
+		// Changes the sources that exist now; while muted, OnLevelWasLoaded mutes a new scene's.
 		AudioSource[] array = Object.FindObjectsOfType<AudioSource>();
 		if (j == 0)
 		{

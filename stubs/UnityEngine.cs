@@ -187,16 +187,22 @@ namespace UnityEngine
 
 	public static class PlayerLoop
 	{
-		/// <summary>One frame of dt seconds: Update on enabled behaviours of active objects, then their due coroutines.</summary>
+		/// <summary>One frame of dt seconds: OnLevelWasLoaded on the first frame after LoadLevel, once the host has built the level; then Update on enabled behaviours of active objects, then their due coroutines.</summary>
 		public static void Frame(float dt)
 		{
 			Time.deltaTime = dt * Time.timeScale;
-			foreach (GameObject g in GameObject.all.Where(g => g.activeInHierarchy).ToArray())
+			MonoBehaviour[] behaviours = Object.FindObjectsOfType<MonoBehaviour>();
+			if (Application.levelLoaded)
 			{
-				foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToArray())
+				Application.levelLoaded = false;
+				foreach (MonoBehaviour b in behaviours)
 				{
-					b.Frame();
+					b.Call("OnLevelWasLoaded", Application.loadedLevel);
 				}
+			}
+			foreach (MonoBehaviour b in behaviours)
+			{
+				b.Frame();
 			}
 		}
 	}
@@ -236,10 +242,13 @@ namespace UnityEngine
 	{
 		public static int loadedLevel;
 
+		internal static bool levelLoaded;
+
 		/// <summary>Drops every object that DontDestroyOnLoad does not keep; the host builds the new level.</summary>
 		public static void LoadLevel(int index)
 		{
 			loadedLevel = index;
+			levelLoaded = true;
 			GameObject.all.RemoveAll(g => !g.kept);
 			Debug.Log("LoadLevel " + index);
 		}
