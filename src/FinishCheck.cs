@@ -555,8 +555,4 @@ public class FinishCheck : MonoBehaviour
 	{
 		Debug.Log("Lap Check  Value is  :  " + AppCont.lapWise);
 	}
-
-	public FinishCheck()
-	{
-	}
 }

@@ -31,8 +31,4 @@ public class MainMenu : MonoBehaviour
 		// Opens the store page externally.
 		Application.OpenURL("https://play.google.com/store/apps/developer?z7f4o414n2");
 	}
-
-	public MainMenu()
-	{
-	}
 }
