@@ -15,6 +15,6 @@ public class CarMove3 : MonoBehaviour
 
 	private void LapFinish()
 	{
-		base.enabled = false;
+		enabled = false;
 	}
 }

@@ -302,7 +302,7 @@ public class FinishCheck : MonoBehaviour
 		}
 		// Any collider not tagged "NewCar" counts, including car5. A round is decided when
 		// AppCont.i reaches AppCont.lapWise.
-		if (!(collide.gameObject.tag == "NewCar"))
+		if (collide.gameObject.tag != "NewCar")
 		{
 			AppCont.i++;
 			// Example: with lapWise 5, the fifth crossing compares the first-crossing times. The

@@ -10,7 +10,7 @@ public class SoundCont : MonoBehaviour
 	{
 		j = 0;
 		// Kept across scene loads, so the mute button and its state survive scene changes.
-		Object.DontDestroyOnLoad(base.gameObject);
+		DontDestroyOnLoad(gameObject);
 	}
 
 	private void Update()
@@ -30,7 +30,7 @@ public class SoundCont : MonoBehaviour
 		// The new scene's sources are muted too while the sound is off.
 		if (j == 1)
 		{
-			AudioSource[] array = Object.FindObjectsOfType<AudioSource>();
+			AudioSource[] array = FindObjectsOfType<AudioSource>();
 			for (int i = 0; i < array.Length; i++)
 			{
 				array[i].mute = true;
@@ -41,7 +41,7 @@ public class SoundCont : MonoBehaviour
 	public void Sound()
 	{
 		// Changes the sources that exist now; while muted, OnLevelWasLoaded mutes a new scene's.
-		AudioSource[] array = Object.FindObjectsOfType<AudioSource>();
+		AudioSource[] array = FindObjectsOfType<AudioSource>();
 		if (j == 0)
 		{
 			for (int i = 0; i < array.Length; i++)
