@@ -2,24 +2,24 @@ using UnityEngine;
 
 public class SoundCont : MonoBehaviour
 {
-	private int j;
+	private int muted;
 
 	public UISprite sound;
 
 	private void Awake()
 	{
-		j = 0;
+		muted = 0;
 		// Kept across scene loads, so the mute button and its state survive scene changes.
 		DontDestroyOnLoad(gameObject);
 	}
 
 	private void Update()
 	{
-		if (j == 1)
+		if (muted == 1)
 		{
 			sound.spriteName = "SOUND OFF";
 		}
-		if (j == 0)
+		if (muted == 0)
 		{
 			sound.spriteName = "SOUND ON";
 		}
@@ -28,12 +28,12 @@ public class SoundCont : MonoBehaviour
 	private void OnLevelWasLoaded(int level)
 	{
 		// The new scene's sources are muted too while the sound is off.
-		if (j == 1)
+		if (muted == 1)
 		{
-			AudioSource[] array = FindObjectsOfType<AudioSource>();
-			for (int i = 0; i < array.Length; i++)
+			AudioSource[] sources = FindObjectsOfType<AudioSource>();
+			for (int i = 0; i < sources.Length; i++)
 			{
-				array[i].mute = true;
+				sources[i].mute = true;
 			}
 		}
 	}
@@ -41,22 +41,22 @@ public class SoundCont : MonoBehaviour
 	public void Sound()
 	{
 		// Changes the sources that exist now; while muted, OnLevelWasLoaded mutes a new scene's.
-		AudioSource[] array = FindObjectsOfType<AudioSource>();
-		if (j == 0)
+		AudioSource[] sources = FindObjectsOfType<AudioSource>();
+		if (muted == 0)
 		{
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < sources.Length; i++)
 			{
-				array[i].mute = true;
+				sources[i].mute = true;
 			}
-			j = 1;
+			muted = 1;
 		}
-		else if (j == 1)
+		else if (muted == 1)
 		{
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < sources.Length; i++)
 			{
-				array[i].mute = false;
+				sources[i].mute = false;
 			}
-			j = 0;
+			muted = 0;
 		}
 	}
 }
