@@ -9,117 +9,119 @@ using UnityEngine;
 public class FinishCheck : MonoBehaviour
 {
 	/// <summary>
-	/// e1 to e4 are Car3's first to fourth crossing times, e11 to e44 car5's, e111 to e444 Car2's,
-	/// e1111 to e4444 car15's and e11111 to e44444 car16's. A car that has not crossed yet keeps 0,
-	/// so it can never be the largest.
+	/// Each car's first to fourth crossing times. A car that has not crossed yet keeps 0, so it can
+	/// never be the largest.
 	/// </summary>
-	private float e1 = 0f;
+	private float car3Time1 = 0f;
 
-	private float e2 = 0f;
+	private float car3Time2 = 0f;
 
-	private float e3 = 0f;
+	private float car3Time3 = 0f;
 
-	private float e4 = 0f;
+	private float car3Time4 = 0f;
 
-	private float e11 = 0f;
+	private float car5Time1 = 0f;
 
-	private float e22 = 0f;
+	private float car5Time2 = 0f;
 
-	private float e33 = 0f;
+	private float car5Time3 = 0f;
 
-	private float e44 = 0f;
+	private float car5Time4 = 0f;
 
-	private float e111 = 0f;
+	private float car2Time1 = 0f;
 
-	private float e222 = 0f;
+	private float car2Time2 = 0f;
 
-	private float e333 = 0f;
+	private float car2Time3 = 0f;
 
-	private float e444 = 0f;
+	private float car2Time4 = 0f;
 
-	private float e1111 = 0f;
+	private float car15Time1 = 0f;
 
-	private float e2222 = 0f;
+	private float car15Time2 = 0f;
 
-	private float e3333 = 0f;
+	private float car15Time3 = 0f;
 
-	private float e4444 = 0f;
+	private float car15Time4 = 0f;
 
-	private float e11111 = 0f;
+	private float car16Time1 = 0f;
 
-	private float e22222 = 0f;
+	private float car16Time2 = 0f;
 
-	private float e33333 = 0f;
+	private float car16Time3 = 0f;
 
-	private float e44444 = 0f;
+	private float car16Time4 = 0f;
 
-	private bool get1 = false;
+	/// <summary>
+	/// Set when that car leaves in round 1 to 4; for car5, leaving means the race is lost.
+	/// </summary>
+	private bool car3Out1 = false;
 
-	private bool get2 = false;
+	private bool car2Out1 = false;
 
-	private bool get3 = false;
+	private bool car15Out1 = false;
 
-	private bool get4 = false;
+	private bool car5Out1 = false;
 
-	private bool get5 = false;
+	private bool car16Out1 = false;
 
 	private bool get6 = false;
 
-	private bool get11 = false;
+	private bool car3Out2 = false;
 
-	private bool get22 = false;
+	private bool car2Out2 = false;
 
-	private bool get33 = false;
+	private bool car15Out2 = false;
 
-	private bool get44 = false;
+	private bool car5Out2 = false;
 
-	private bool get55 = false;
+	private bool car16Out2 = false;
 
 	private bool get66 = false;
 
-	private bool get111 = false;
+	private bool car3Out3 = false;
 
-	private bool get222 = false;
+	private bool car2Out3 = false;
 
-	private bool get333 = false;
+	private bool car15Out3 = false;
 
-	private bool get444 = false;
+	private bool car5Out3 = false;
 
-	private bool get555 = false;
+	private bool car16Out3 = false;
 
 	private bool get666 = false;
 
-	private bool get1111 = false;
+	private bool car3Out4 = false;
 
-	private bool get2222 = false;
+	private bool car2Out4 = false;
 
-	private bool get3333 = false;
+	private bool car15Out4 = false;
 
-	private bool get4444 = false;
+	private bool car5Out4 = false;
 
-	private bool get5555 = false;
+	private bool car16Out4 = false;
 
 	private bool get6666 = false;
 
-	private bool count = false;
+	private bool car3Counting = false;
 
-	private bool count1 = false;
+	private bool car15Counting = false;
 
-	private bool count2 = false;
+	private bool car16Counting = false;
 
-	private bool count3 = false;
+	private bool car2Counting = false;
 
-	private bool count4 = false;
+	private bool car5Counting = false;
 
-	private int c = 0;
+	private int car3Crossings = 0;
 
-	private int c1 = 0;
+	private int car15Crossings = 0;
 
-	private int c2 = 0;
+	private int car16Crossings = 0;
 
-	private int c3 = 0;
+	private int car2Crossings = 0;
 
-	private int c4 = 0;
+	private int car5Crossings = 0;
 
 	private int temp;
 
@@ -173,132 +175,132 @@ public class FinishCheck : MonoBehaviour
 	{
 		// Every time is read from Car-2's elapsed clock, whichever car hit the trigger. A larger
 		// value therefore means a later crossing.
-		if (collide.gameObject.tag == "Car3" && !count)
+		if (collide.gameObject.tag == "Car3" && !car3Counting)
 		{
-			count = true;
-			c++;
-			if (count && c == 1)
+			car3Counting = true;
+			car3Crossings++;
+			if (car3Counting && car3Crossings == 1)
 			{
-				e1 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car3Time1 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count && c == 2)
+			if (car3Counting && car3Crossings == 2)
 			{
-				e2 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car3Time2 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count && c == 3)
+			if (car3Counting && car3Crossings == 3)
 			{
-				e3 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car3Time3 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count && c == 4)
+			if (car3Counting && car3Crossings == 4)
 			{
-				e4 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car3Time4 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			count = false;
+			car3Counting = false;
 		}
-		if (collide.gameObject.tag == "car5" && !count4)
+		if (collide.gameObject.tag == "car5" && !car5Counting)
 		{
-			count4 = true;
-			c4++;
+			car5Counting = true;
+			car5Crossings++;
 			// Only car5's crossings raise winCheck and flash the lap sprite with a per-lap sound.
-			if (count4 && c4 == 1)
+			if (car5Counting && car5Crossings == 1)
 			{
 				winCheck++;
 				lapFin.enabled = true;
 				GetComponent<AudioSource>().PlayOneShot(ac1[0]);
 				StartCoroutine(wait());
-				e11 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car5Time1 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count4 && c4 == 2)
+			if (car5Counting && car5Crossings == 2)
 			{
 				winCheck++;
 				lapFin.enabled = true;
 				GetComponent<AudioSource>().PlayOneShot(ac1[1]);
 				StartCoroutine(wait());
-				e22 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car5Time2 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count4 && c4 == 3)
+			if (car5Counting && car5Crossings == 3)
 			{
 				winCheck++;
 				lapFin.enabled = true;
 				GetComponent<AudioSource>().PlayOneShot(ac1[2]);
 				StartCoroutine(wait());
-				e33 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car5Time3 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count4 && c4 == 4)
+			if (car5Counting && car5Crossings == 4)
 			{
 				winCheck++;
 				lapFin.enabled = true;
 				GetComponent<AudioSource>().PlayOneShot(ac1[3]);
 				StartCoroutine(wait());
-				e44 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car5Time4 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			count4 = false;
+			car5Counting = false;
 		}
-		if (collide.gameObject.tag == "Car2" && !count3)
+		if (collide.gameObject.tag == "Car2" && !car2Counting)
 		{
-			count3 = true;
-			c3++;
-			if (count3 && c3 == 1)
+			car2Counting = true;
+			car2Crossings++;
+			if (car2Counting && car2Crossings == 1)
 			{
-				e111 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car2Time1 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count3 && c3 == 2)
+			if (car2Counting && car2Crossings == 2)
 			{
-				e222 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car2Time2 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count3 && c3 == 3)
+			if (car2Counting && car2Crossings == 3)
 			{
-				e333 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car2Time3 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count3 && c3 == 4)
+			if (car2Counting && car2Crossings == 4)
 			{
-				e444 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car2Time4 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			count3 = false;
+			car2Counting = false;
 		}
-		if (collide.gameObject.tag == "car15" && !count1)
+		if (collide.gameObject.tag == "car15" && !car15Counting)
 		{
-			count1 = true;
-			c1++;
-			if (count1 && c1 == 1)
+			car15Counting = true;
+			car15Crossings++;
+			if (car15Counting && car15Crossings == 1)
 			{
-				e1111 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car15Time1 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count1 && c1 == 2)
+			if (car15Counting && car15Crossings == 2)
 			{
-				e2222 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car15Time2 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count1 && c1 == 3)
+			if (car15Counting && car15Crossings == 3)
 			{
-				e3333 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car15Time3 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count1 && c1 == 4)
+			if (car15Counting && car15Crossings == 4)
 			{
-				e4444 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car15Time4 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			count1 = false;
+			car15Counting = false;
 		}
-		if (collide.gameObject.tag == "car16" && !count2)
+		if (collide.gameObject.tag == "car16" && !car16Counting)
 		{
-			count2 = true;
-			c2++;
-			if (count2 && c2 == 1)
+			car16Counting = true;
+			car16Crossings++;
+			if (car16Counting && car16Crossings == 1)
 			{
-				e11111 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car16Time1 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count2 && c2 == 2)
+			if (car16Counting && car16Crossings == 2)
 			{
-				e22222 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car16Time2 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count2 && c2 == 3)
+			if (car16Counting && car16Crossings == 3)
 			{
-				e33333 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car16Time3 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			if (count2 && c2 == 4)
+			if (car16Counting && car16Crossings == 4)
 			{
-				e44444 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
+				car16Time4 = GameObject.Find("Car-2").GetComponent<CarMove3>().elapsed;
 			}
-			count2 = false;
+			car16Counting = false;
 		}
 		// Any collider not tagged "NewCar" counts, including car5. A round is decided when
 		// AppCont.i reaches AppCont.lapWise.
@@ -312,24 +314,24 @@ public class FinishCheck : MonoBehaviour
 			{
 				// Comparisons are strict, so a tie for the largest time matches no branch, and
 				// AppCont.i is not reset.
-				if (!get1 && !get2 && !get3 && !get4 && !get5 && AppCont.lapWise == 5 && e11 > e1 && e11 > e111 && e11 > e1111 && e11 > e11111 && !get4)
+				if (!car3Out1 && !car2Out1 && !car15Out1 && !car5Out1 && !car16Out1 && AppCont.lapWise == 5 && car5Time1 > car3Time1 && car5Time1 > car2Time1 && car5Time1 > car15Time1 && car5Time1 > car16Time1 && !car5Out1)
 				{
 					// car5 crossed last: show the loss panel and freeze play through timeScale 0.
 					gameOverPanel.alpha = 1f;
 					gameOverText.text = "You Lose ";
 					map[0].SetActive(false);
 					map[1].SetActive(false);
-					get4 = true;
+					car5Out1 = true;
 					Time.timeScale = 0f;
 					AppCont.i = 0;
 					AppCont.lapWise--;
 				}
 				// Each branch decrements lapWise, which makes the other lapWise == 5 branches fail
 				// for the rest of this call. At most one car leaves per round.
-				if (!get1 && !get2 && !get3 && !get4 && !get5 && AppCont.lapWise == 5 && e1 > e11 && e1 > e111 && e1 > e1111 && e1 > e11111 && !get1)
+				if (!car3Out1 && !car2Out1 && !car15Out1 && !car5Out1 && !car16Out1 && AppCont.lapWise == 5 && car3Time1 > car5Time1 && car3Time1 > car2Time1 && car3Time1 > car15Time1 && car3Time1 > car16Time1 && !car3Out1)
 				{
-					e1 = 0.01f;
-					get1 = true;
+					car3Time1 = 0.01f;
+					car3Out1 = true;
 					AppCont.i = 0;
 					// The second FindGameObjectWithTag must come before SetActive(false), because
 					// it only finds active objects.
@@ -338,11 +340,11 @@ public class FinishCheck : MonoBehaviour
 					GameObject.Find("Car-2").GetComponent<LabelClass>().i = 4;
 					AppCont.lapWise--;
 				}
-				if (!get1 && !get2 && !get3 && !get4 && !get5 && AppCont.lapWise == 5 && e111 > e1 && e111 > e11 && e111 > e1111 && e111 > e11111 && !get2)
+				if (!car3Out1 && !car2Out1 && !car15Out1 && !car5Out1 && !car16Out1 && AppCont.lapWise == 5 && car2Time1 > car3Time1 && car2Time1 > car5Time1 && car2Time1 > car15Time1 && car2Time1 > car16Time1 && !car2Out1)
 				{
-					e111 = 0.01f;
+					car2Time1 = 0.01f;
 					Debug.Log("I am getting off at 2nd lap");
-					get2 = true;
+					car2Out1 = true;
 					AppCont.i = 0;
 					// LapFinish goes to the parent of the Car2-tagged object, while the object
 					// deactivated is the one tagged "CarAI1".
@@ -351,20 +353,20 @@ public class FinishCheck : MonoBehaviour
 					GameObject.Find("Car-2").GetComponent<LabelClass>().i = 4;
 					AppCont.lapWise--;
 				}
-				if (!get1 && !get2 && !get3 && !get4 && !get5 && AppCont.lapWise == 5 && e1111 > e1 && e1111 > e11 && e1111 > e111 && e1111 > e11111 && !get3)
+				if (!car3Out1 && !car2Out1 && !car15Out1 && !car5Out1 && !car16Out1 && AppCont.lapWise == 5 && car15Time1 > car3Time1 && car15Time1 > car5Time1 && car15Time1 > car2Time1 && car15Time1 > car16Time1 && !car15Out1)
 				{
-					get3 = true;
+					car15Out1 = true;
 					AppCont.i = 0;
-					e1111 = 0.01f;
+					car15Time1 = 0.01f;
 					// car15's removal deactivates the object tagged "Car" and sends no LapFinish.
 					GameObject.FindGameObjectWithTag("Car").SetActive(false);
 					GameObject.Find("Car-2").GetComponent<LabelClass>().i = 4;
 					AppCont.lapWise--;
 				}
-				if (!get1 && !get2 && !get3 && !get4 && !get5 && AppCont.lapWise == 5 && e11111 > e1 && e11111 > e11 && e11111 > e111 && e11111 > e1111 && !get5)
+				if (!car3Out1 && !car2Out1 && !car15Out1 && !car5Out1 && !car16Out1 && AppCont.lapWise == 5 && car16Time1 > car3Time1 && car16Time1 > car5Time1 && car16Time1 > car2Time1 && car16Time1 > car15Time1 && !car16Out1)
 				{
-					e11111 = 0.01f;
-					get5 = true;
+					car16Time1 = 0.01f;
+					car16Out1 = true;
 					AppCont.i = 0;
 					// LapFinish goes to the parent of the car16-tagged object, and the object
 					// tagged "Car1" is deactivated.
@@ -375,51 +377,51 @@ public class FinishCheck : MonoBehaviour
 				}
 				// Second round: the same rule applied to the second-crossing times of the four
 				// remaining cars.
-				if (!get11 && !get22 && !get33 && !get44 && !get55 && AppCont.lapWise == 4 && e22 > e2 && e22 > e222 && e22 > e2222 && e22 > e22222 && !get44)
+				if (!car3Out2 && !car2Out2 && !car15Out2 && !car5Out2 && !car16Out2 && AppCont.lapWise == 4 && car5Time2 > car3Time2 && car5Time2 > car2Time2 && car5Time2 > car15Time2 && car5Time2 > car16Time2 && !car5Out2)
 				{
 					gameOverPanel.alpha = 1f;
 					gameOverText.text = "You Lose ";
 					map[0].SetActive(false);
 					map[1].SetActive(false);
-					get44 = true;
+					car5Out2 = true;
 					Time.timeScale = 0f;
 					AppCont.i = 0;
 					AppCont.lapWise--;
 				}
-				if (!get11 && !get22 && !get33 && !get44 && !get55 && AppCont.lapWise == 4 && e2 > e22 && e2 > e222 && e2 > e2222 && e2 > e22222 && !get11)
+				if (!car3Out2 && !car2Out2 && !car15Out2 && !car5Out2 && !car16Out2 && AppCont.lapWise == 4 && car3Time2 > car5Time2 && car3Time2 > car2Time2 && car3Time2 > car15Time2 && car3Time2 > car16Time2 && !car3Out2)
 				{
-					e2 = 0.01f;
-					get11 = true;
+					car3Time2 = 0.01f;
+					car3Out2 = true;
 					AppCont.i = 0;
 					GameObject.FindGameObjectWithTag("Car3").SendMessage("LapFinish");
 					GameObject.FindGameObjectWithTag("Car3").SetActive(false);
 					GameObject.Find("Car-2").GetComponent<LabelClass>().i = 3;
 					AppCont.lapWise--;
 				}
-				if (!get11 && !get22 && !get33 && !get44 && !get55 && AppCont.lapWise == 4 && e222 > e2 && e222 > e22 && e222 > e2222 && e222 > e22222 && !get22)
+				if (!car3Out2 && !car2Out2 && !car15Out2 && !car5Out2 && !car16Out2 && AppCont.lapWise == 4 && car2Time2 > car3Time2 && car2Time2 > car5Time2 && car2Time2 > car15Time2 && car2Time2 > car16Time2 && !car2Out2)
 				{
-					e222 = 0.01f;
+					car2Time2 = 0.01f;
 					Debug.Log("I am getting off at 2nd lap");
-					get22 = true;
+					car2Out2 = true;
 					AppCont.i = 0;
 					GameObject.FindGameObjectWithTag("Car2").transform.parent.gameObject.SendMessage("LapFinish");
 					GameObject.FindGameObjectWithTag("CarAI1").SetActive(false);
 					GameObject.Find("Car-2").GetComponent<LabelClass>().i = 3;
 					AppCont.lapWise--;
 				}
-				if (!get11 && !get22 && !get33 && !get44 && !get55 && AppCont.lapWise == 4 && e2222 > e2 && e2222 > e22 && e2222 > e222 && e2222 > e22222 && !get33)
+				if (!car3Out2 && !car2Out2 && !car15Out2 && !car5Out2 && !car16Out2 && AppCont.lapWise == 4 && car15Time2 > car3Time2 && car15Time2 > car5Time2 && car15Time2 > car2Time2 && car15Time2 > car16Time2 && !car15Out2)
 				{
-					get33 = true;
+					car15Out2 = true;
 					AppCont.i = 0;
-					e2222 = 0.01f;
+					car15Time2 = 0.01f;
 					GameObject.FindGameObjectWithTag("Car").SetActive(false);
 					GameObject.Find("Car-2").GetComponent<LabelClass>().i = 3;
 					AppCont.lapWise--;
 				}
-				if (!get11 && !get22 && !get33 && !get44 && !get55 && AppCont.lapWise == 4 && e22222 > e2 && e22222 > e22 && e22222 > e222 && e22222 > e2222 && !get55)
+				if (!car3Out2 && !car2Out2 && !car15Out2 && !car5Out2 && !car16Out2 && AppCont.lapWise == 4 && car16Time2 > car3Time2 && car16Time2 > car5Time2 && car16Time2 > car2Time2 && car16Time2 > car15Time2 && !car16Out2)
 				{
-					e22222 = 0.01f;
-					get55 = true;
+					car16Time2 = 0.01f;
+					car16Out2 = true;
 					AppCont.i = 0;
 					GameObject.FindGameObjectWithTag("car16").transform.parent.gameObject.SendMessage("LapFinish");
 					GameObject.FindGameObjectWithTag("Car1").SetActive(false);
@@ -427,52 +429,52 @@ public class FinishCheck : MonoBehaviour
 					AppCont.lapWise--;
 				}
 				// Third round with three cars. A loss here also calls AdmobAdds.Load_Interstitial.
-				if (!get111 && !get222 && !get333 && !get444 && !get555 && AppCont.lapWise == 3 && e33 > e3 && e33 > e333 && e33 > e3333 && e33 > e33333 && !get444)
+				if (!car3Out3 && !car2Out3 && !car15Out3 && !car5Out3 && !car16Out3 && AppCont.lapWise == 3 && car5Time3 > car3Time3 && car5Time3 > car2Time3 && car5Time3 > car15Time3 && car5Time3 > car16Time3 && !car5Out3)
 				{
 					gameOverPanel.alpha = 1f;
 					gameOverText.text = "You Lose ";
 					AdmobAdds.Load_Interstitial();
 					map[0].SetActive(false);
 					map[1].SetActive(false);
-					get444 = true;
+					car5Out3 = true;
 					Time.timeScale = 0f;
 					AppCont.i = 0;
 					AppCont.lapWise--;
 				}
-				if (!get111 && !get222 && !get333 && !get444 && !get555 && e3 > e33 && e3 > e333 && e3 > e3333 && e3 > e33333 && !get111 && AppCont.lapWise == 3)
+				if (!car3Out3 && !car2Out3 && !car15Out3 && !car5Out3 && !car16Out3 && car3Time3 > car5Time3 && car3Time3 > car2Time3 && car3Time3 > car15Time3 && car3Time3 > car16Time3 && !car3Out3 && AppCont.lapWise == 3)
 				{
-					e3 = 0.01f;
-					get111 = true;
+					car3Time3 = 0.01f;
+					car3Out3 = true;
 					AppCont.i = 0;
 					GameObject.FindGameObjectWithTag("Car3").SendMessage("LapFinish");
 					GameObject.FindGameObjectWithTag("Car3").SetActive(false);
 					GameObject.Find("Car-2").GetComponent<LabelClass>().i = 2;
 					AppCont.lapWise--;
 				}
-				if (!get111 && !get222 && !get333 && !get444 && !get555 && AppCont.lapWise == 3 && e333 > e3 && e333 > e33 && e333 > e3333 && e333 > e33333 && !get222)
+				if (!car3Out3 && !car2Out3 && !car15Out3 && !car5Out3 && !car16Out3 && AppCont.lapWise == 3 && car2Time3 > car3Time3 && car2Time3 > car5Time3 && car2Time3 > car15Time3 && car2Time3 > car16Time3 && !car2Out3)
 				{
-					e333 = 0.01f;
+					car2Time3 = 0.01f;
 					Debug.Log("I am getting off at 2nd lap");
-					get222 = true;
+					car2Out3 = true;
 					AppCont.i = 0;
 					GameObject.FindGameObjectWithTag("Car2").transform.parent.gameObject.SendMessage("LapFinish");
 					GameObject.FindGameObjectWithTag("CarAI1").SetActive(false);
 					GameObject.Find("Car-2").GetComponent<LabelClass>().i = 2;
 					AppCont.lapWise--;
 				}
-				if (!get111 && !get222 && !get333 && !get444 && !get555 && AppCont.lapWise == 3 && e3333 > e3 && e3333 > e33 && e3333 > e333 && e3333 > e33333 && !get333)
+				if (!car3Out3 && !car2Out3 && !car15Out3 && !car5Out3 && !car16Out3 && AppCont.lapWise == 3 && car15Time3 > car3Time3 && car15Time3 > car5Time3 && car15Time3 > car2Time3 && car15Time3 > car16Time3 && !car15Out3)
 				{
-					get333 = true;
+					car15Out3 = true;
 					AppCont.i = 0;
-					e3333 = 0.01f;
+					car15Time3 = 0.01f;
 					GameObject.FindGameObjectWithTag("Car").SetActive(false);
 					GameObject.Find("Car-2").GetComponent<LabelClass>().i = 2;
 					AppCont.lapWise--;
 				}
-				if (!get111 && !get222 && !get333 && !get444 && !get555 && AppCont.lapWise == 3 && e33333 > e3 && e33333 > e33 && e33333 > e333 && e33333 > e3333 && !get555)
+				if (!car3Out3 && !car2Out3 && !car15Out3 && !car5Out3 && !car16Out3 && AppCont.lapWise == 3 && car16Time3 > car3Time3 && car16Time3 > car5Time3 && car16Time3 > car2Time3 && car16Time3 > car15Time3 && !car16Out3)
 				{
-					e33333 = 0.01f;
-					get555 = true;
+					car16Time3 = 0.01f;
+					car16Out3 = true;
 					AppCont.i = 0;
 					GameObject.FindGameObjectWithTag("car16").transform.parent.gameObject.SendMessage("LapFinish");
 					GameObject.FindGameObjectWithTag("Car1").SetActive(false);
@@ -482,7 +484,7 @@ public class FinishCheck : MonoBehaviour
 				// Final round at lapWise 2. With winCheck at 4, car5 has crossed four times and
 				// the win panel is shown before the last-place check. This branch leaves timeScale
 				// and lapWise unchanged.
-				if (!get1111 && !get2222 && !get3333 && !get4444 && !get5555 && AppCont.lapWise == 2)
+				if (!car3Out4 && !car2Out4 && !car15Out4 && !car5Out4 && !car16Out4 && AppCont.lapWise == 2)
 				{
 					if (winCheck == 4)
 					{
@@ -493,51 +495,51 @@ public class FinishCheck : MonoBehaviour
 						map[1].SetActive(false);
 						Debug.Log("You Win ");
 					}
-					if (e44 > e4 && e44 > e444 && e44 > e4444 && e44 > e44444 && !get4444)
+					if (car5Time4 > car3Time4 && car5Time4 > car2Time4 && car5Time4 > car15Time4 && car5Time4 > car16Time4 && !car5Out4)
 					{
 						gameOverPanel.alpha = 1f;
 						gameOverText.text = "You Lose ";
 						AdmobAdds.Load_Interstitial();
 						map[0].SetActive(false);
 						map[1].SetActive(false);
-						get4444 = true;
+						car5Out4 = true;
 						Time.timeScale = 0f;
 						AppCont.i = 0;
 						AppCont.lapWise--;
 					}
 				}
 				// Removals in this round no longer set LabelClass's counter.
-				if (!get1111 && !get2222 && !get3333 && !get4444 && !get5555 && AppCont.lapWise == 2 && e4 > e44 && e4 > e444 && e4 > e4444 && e4 > e44444 && !get1111)
+				if (!car3Out4 && !car2Out4 && !car15Out4 && !car5Out4 && !car16Out4 && AppCont.lapWise == 2 && car3Time4 > car5Time4 && car3Time4 > car2Time4 && car3Time4 > car15Time4 && car3Time4 > car16Time4 && !car3Out4)
 				{
-					e4 = 0.01f;
-					get1111 = true;
+					car3Time4 = 0.01f;
+					car3Out4 = true;
 					AppCont.i = 0;
 					GameObject.FindGameObjectWithTag("Car3").SendMessage("LapFinish");
 					GameObject.FindGameObjectWithTag("Car3").SetActive(false);
 					AppCont.lapWise--;
 				}
-				if (!get1111 && !get2222 && !get3333 && !get4444 && !get5555 && AppCont.lapWise == 2 && e444 > e4 && e444 > e44 && e444 > e4444 && e444 > e44444 && !get2222)
+				if (!car3Out4 && !car2Out4 && !car15Out4 && !car5Out4 && !car16Out4 && AppCont.lapWise == 2 && car2Time4 > car3Time4 && car2Time4 > car5Time4 && car2Time4 > car15Time4 && car2Time4 > car16Time4 && !car2Out4)
 				{
-					e444 = 0.01f;
+					car2Time4 = 0.01f;
 					Debug.Log("I am getting off at 2nd lap");
-					get2222 = true;
+					car2Out4 = true;
 					AppCont.i = 0;
 					GameObject.FindGameObjectWithTag("Car2").transform.parent.gameObject.SendMessage("LapFinish");
 					GameObject.FindGameObjectWithTag("CarAI1").SetActive(false);
 					AppCont.lapWise--;
 				}
-				if (!get1111 && !get2222 && !get3333 && !get4444 && !get5555 && AppCont.lapWise == 2 && e4444 > e4 && e4444 > e44 && e4444 > e444 && e4444 > e44444 && !get3333)
+				if (!car3Out4 && !car2Out4 && !car15Out4 && !car5Out4 && !car16Out4 && AppCont.lapWise == 2 && car15Time4 > car3Time4 && car15Time4 > car5Time4 && car15Time4 > car2Time4 && car15Time4 > car16Time4 && !car15Out4)
 				{
-					get3333 = true;
+					car15Out4 = true;
 					AppCont.i = 0;
-					e4444 = 0.01f;
+					car15Time4 = 0.01f;
 					GameObject.FindGameObjectWithTag("Car").SetActive(false);
 					AppCont.lapWise--;
 				}
-				if (!get1111 && !get2222 && !get3333 && !get4444 && !get5555 && AppCont.lapWise == 2 && e44444 > e4 && e44444 > e44 && e44444 > e444 && e44444 > e4444 && !get5555)
+				if (!car3Out4 && !car2Out4 && !car15Out4 && !car5Out4 && !car16Out4 && AppCont.lapWise == 2 && car16Time4 > car3Time4 && car16Time4 > car5Time4 && car16Time4 > car2Time4 && car16Time4 > car15Time4 && !car16Out4)
 				{
-					e44444 = 0.01f;
-					get5555 = true;
+					car16Time4 = 0.01f;
+					car16Out4 = true;
 					AppCont.i = 0;
 					GameObject.FindGameObjectWithTag("car16").transform.parent.gameObject.SendMessage("LapFinish");
 					GameObject.FindGameObjectWithTag("Car1").SetActive(false);
